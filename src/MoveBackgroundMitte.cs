@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class MoveBackgroundMitte : MonoBehaviour
+{
+
+    /// <summary>
+    /// Static: holds the Animator of whichever instance started last.
+    /// </summary>
+    public static Animator anim;
+	void Start ()
+    {
+
+        anim = GetComponent<Animator>();
+
+    }
+
+	
+}
