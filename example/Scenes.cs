@@ -115,7 +115,12 @@ public static class Scenes
         enemy1.AddComponent<Enemy1>().speedmax = 3;
         GameObject enemy2 = MakePrefab("Enemy2", "Enemy");
         enemy2.AddComponent<Enemy2>().Speed = 0.05f;
-        GameObject[] bonbons = { MakePrefab("Bonbon1", "Bonbon1"), MakePrefab("Bonbon2", "Bonbon2"), MakePrefab("Bonbon3", "Bonbon3") };
+        GameObject[] bonbons = new GameObject[3];
+        for (int i = 0; i < 3; i++)
+        {
+            bonbons[i] = MakePrefab("Bonbon" + (i + 1), "Bonbon" + (i + 1));
+            bonbons[i].AddComponent<Bonbon>().points = i + 1;
+        }
 
         GameObject master = new GameObject("GameMaster");
         master.transform.position = new Vector2(-3, 0);
