@@ -82,7 +82,7 @@ public class PlayerControler : MonoBehaviour {
             if (GameMaster.fruitScore > GameMaster.fruitHighscore) {
                 Mainmenu.SaveData(GameMaster.fruitScore, Mainmenu.FruithighscoreFile);
                 GameMaster.fruitHighscore = GameMaster.fruitScore;
-                print("Saving FruitHighscore = " + Mainmenu.HighscoreFile);
+                print("Saving FruitHighscore = " + GameMaster.fruitScore);
                 PlayerPrefs.Save();
             }
 
