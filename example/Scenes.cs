@@ -94,7 +94,9 @@ public static class Scenes
         GameObject backgroundMitte = new GameObject("BackgroundMitte");
         backgroundMitte.AddComponent<Animator>();
         backgroundMitte.AddComponent<MoveBackgroundMitte>();
-        new GameObject("Ads").AddComponent<AdManger>();
+        GameObject ads = new GameObject("Ads");
+        ads.AddComponent<AdManger>();
+        ads.AddComponent<InterstitialAds>();
         GameObject startscreen = new GameObject("Startscreen");
         StartButton start = MakeButton<StartButton>("Start", s => s.klicked);
         GameBack back = MakeButton<GameBack>("Back", s => s.StartLevel);

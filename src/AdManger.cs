@@ -15,6 +15,7 @@ public class AdManger : MonoBehaviour {
 
     public void ShowBanner()
     {
+        bannerView.Show();
     }
 
     // Use this for initialization

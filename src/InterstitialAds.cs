@@ -3,14 +3,14 @@ using UnityEngine;
 using GoogleMobileAds.Api;
 
 /// <summary>
-/// Standalone interstitial setup that logs each ad lifecycle event. RequestInterstitial is private
-/// and is not called from this class.
+/// Standalone interstitial setup that logs each ad lifecycle event. Start requests its interstitial.
 /// </summary>
 public class InterstitialAds : MonoBehaviour
 {
     // Use this for initialization
     void Start()
     {
+        RequestInterstitial();
     }
 
 
