@@ -79,7 +79,8 @@ namespace UnityEngine
                     }
                 }
             }
-            foreach (Invocation due in invokes.Where(i => i.time <= Time.time).OrderBy(i => i.time).ToList())
+            // Due within half a frame: the float clock may land a hair before the due time.
+            foreach (Invocation due in invokes.Where(i => i.time <= Time.time + 0.01f).OrderBy(i => i.time).ToList())
             {
                 if (invokes.Contains(due) && !due.target.gameObject.destroyed)
                 {
