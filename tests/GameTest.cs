@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -41,6 +42,11 @@ public abstract class GameTest
     protected static void StartRound()
     {
         Do("wait 3", "click Play", "click Start");
+    }
+
+    protected static string Scene()
+    {
+        return SceneManager.GetActiveScene().name;
     }
 
     protected static T[] All<T>() where T : UnityEngine.Object
