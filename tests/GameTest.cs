@@ -60,6 +60,14 @@ public abstract class GameTest
     }
 
     /// <summary>
+    /// How many lines printed so far are line.
+    /// </summary>
+    protected int Count(string line)
+    {
+        return output.ToString().Split('\n').Count(printed => printed.TrimEnd('\r') == line);
+    }
+
+    /// <summary>
     /// The last line printed that starts with prefix, else null.
     /// </summary>
     protected string Last(string prefix)

@@ -67,9 +67,11 @@ public class MenuTests : GameTest
         Do("click Quiz");
         Assert.EndsWith("id=com.Brasafen.Hooki", Last("OpenURL"));
         quiz.HookiURL = quiz.QuizURL = false;
-        int opened = output.ToString().Split("OpenURL").Length;
+        string last = Last("OpenURL");
+        int opened = Count(last);
         Do("click Quiz");
-        Assert.Equal(opened, output.ToString().Split("OpenURL").Length);
+        Assert.Equal(opened, Count(last));
+        Assert.Equal(last, Last("OpenURL"));
     }
 
     [Fact]

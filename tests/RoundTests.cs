@@ -22,14 +22,16 @@ public class RoundTests : GameTest
         Assert.NotNull(GameObject.Find("Back"));
         Assert.Null(GameObject.FindWithTag("Player"));
         Assert.Equal("0", Counter());
-        Do("click Start", "wait 3.1", "touch Enemy Scoreline", "touch Player ground", "wait 3.1", "click Start");
+        Do("click Start", "wait 3.1", "touch Enemy Scoreline", "touch Player ground", "wait 3.1");
+        int shown = Count("Banner shown");
+        Do("click Start");
         Assert.Null(GameObject.Find("Startscreen"));
         Assert.Null(GameObject.Find("Start"));
         Assert.Null(GameObject.Find("Back"));
         Assert.NotNull(GameObject.FindWithTag("Player"));
         Assert.Equal("0", Counter());
         Assert.Single(All<Bonbon>());
-        Assert.Equal("Banner shown", Last("Banner"));
+        Assert.Equal(shown + 1, Count("Banner shown"));
         Assert.NotNull(Last("Interstitial loaded"));
     }
 
@@ -76,6 +78,7 @@ public class RoundTests : GameTest
         int[] counts = { 9, 10, 19, 20, 34, 35, 49, 50, 79, 80 };
         double[] expected = { 3, 3, 3, 3.1, 3.1, 3, 3, 3.2, 3.2, 3.3 };
         Assert.Equal(expected, counts.Select(count => System.Math.Round(speeds[count], 4)));
+        Assert.InRange(All<Enemy2>().Length, 1, 40);
         Assert.Equal(1.7, SpawnController.Enemy1spwanchange, 4);
         Assert.Equal(2.7, SpawnController.Enemy2spwanchange, 4);
         Do("touch Player ground");
