@@ -108,6 +108,8 @@ public class RoundTests : GameTest
             }
         }
         Assert.Equal(Enumerable.Range(0, 16).Concat(new[] { 0, 1 }), visited);
+        Do("touch Enemy Deleter");
+        Assert.Empty(All<Enemy2>());
     }
 
     [Fact]
