@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's objects and components, so that the game's scripts run without
 // Unity. It renders nothing, plays no sound and simulates no physics: components keep the values the
 // scripts give them, and Engine runs the scripts frame by frame.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
