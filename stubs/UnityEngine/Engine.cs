@@ -113,13 +113,12 @@ namespace UnityEngine
         /// </summary>
         public static void Touch(GameObject a, GameObject b)
         {
-            foreach (MonoBehaviour script in a.components.OfType<MonoBehaviour>().ToList())
+            foreach ((GameObject self, GameObject other) in new[] { (a, b), (b, a) })
             {
-                script.Call("OnTriggerEnter2D", b.GetComponent<Collider2D>());
-            }
-            foreach (MonoBehaviour script in b.components.OfType<MonoBehaviour>().ToList())
-            {
-                script.Call("OnTriggerEnter2D", a.GetComponent<Collider2D>());
+                foreach (MonoBehaviour script in self.components.OfType<MonoBehaviour>().ToList())
+                {
+                    script.Call("OnTriggerEnter2D", other.GetComponent<Collider2D>());
+                }
             }
         }
     }
