@@ -64,7 +64,7 @@ public abstract class GameTest
     /// </summary>
     protected int Count(string line)
     {
-        return output.ToString().Split('\n').Count(printed => printed.TrimEnd('\r') == line);
+        return Printed().Count(printed => printed == line);
     }
 
     /// <summary>
@@ -72,6 +72,11 @@ public abstract class GameTest
     /// </summary>
     protected string Last(string prefix)
     {
-        return output.ToString().Split('\n').Select(line => line.TrimEnd('\r')).LastOrDefault(line => line.StartsWith(prefix));
+        return Printed().LastOrDefault(line => line.StartsWith(prefix));
+    }
+
+    string[] Printed()
+    {
+        return output.ToString().Split(Environment.NewLine);
     }
 }

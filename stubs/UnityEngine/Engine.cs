@@ -47,14 +47,14 @@ namespace UnityEngine
             scenes[index].Value();
         }
 
-        internal static IEnumerable<GameObject> Live()
+        static bool IsLive(GameObject gameObject)
         {
-            return objects.Where(o => o.active && !o.destroyed);
+            return gameObject.active && !gameObject.destroyed;
         }
 
-        static bool Runs(MonoBehaviour script)
+        internal static IEnumerable<GameObject> Live()
         {
-            return script.gameObject.active && !script.gameObject.destroyed;
+            return objects.Where(IsLive);
         }
 
         static List<MonoBehaviour> Scripts()
@@ -73,7 +73,7 @@ namespace UnityEngine
             {
                 foreach (MonoBehaviour script in Scripts())
                 {
-                    if (script.started && Runs(script))
+                    if (script.started && IsLive(script.gameObject))
                     {
                         script.Call(message);
                     }
@@ -99,7 +99,7 @@ namespace UnityEngine
             invokes.RemoveAll(i => i.target.gameObject.destroyed);
             foreach (MonoBehaviour script in Scripts())
             {
-                if (!script.started && Runs(script))
+                if (!script.started && IsLive(script.gameObject))
                 {
                     script.started = true;
                     script.Call("Start");

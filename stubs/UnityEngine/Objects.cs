@@ -17,7 +17,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// An active copy of the original with copies of its components; its scripts start on the next frame.
+        /// An active copy of the original with copies of its components; its scripts start at the end of the frame.
         /// </summary>
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
