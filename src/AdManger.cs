@@ -32,7 +32,7 @@ public class AdManger : MonoBehaviour {
 
         // Interstiall
         string IntAdId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
-        // The interstitial is only created here. Its ad is loaded later by InterstitialLoadAds.
+        // Its ad is loaded later by InterstitialLoadAds, which takes a new one for each load.
         interstitial = new InterstitialAd(IntAdId);
 
         
@@ -41,6 +41,8 @@ public class AdManger : MonoBehaviour {
 
     public static void InterstitialLoadAds()
     {
+        // An interstitial is single-use: once shown, it can't load again.
+        interstitial = new InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID");
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);
     }

@@ -167,6 +167,8 @@ public class RoundTests : GameTest
         Assert.NotNull(Last("Interstitial shown"));
         Assert.Equal("Banner hidden", Last("Banner"));
         Assert.Equal(0, GameObject.Find("GameMaster").GetComponent<AudioSource>().volume);
+        PlayRounds(5);
+        Assert.Equal(2, Count("Interstitial shown"));
     }
 
     [Fact]

@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plugin: no ad server is reached. Each call only prints what it
-// did, and an interstitial counts as loaded as soon as it is asked to load.
+// did; an interstitial counts as loaded as soon as it is asked to load, and once shown it loads no more.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -60,6 +60,7 @@ namespace GoogleMobileAds.Api
     public class InterstitialAd
     {
         bool loaded;
+        bool shown;
 
 #pragma warning disable 67 // raised only by a real ad server
         public event EventHandler<EventArgs> OnAdLoaded;
@@ -75,6 +76,11 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request)
         {
+            if (shown)
+            {
+                Console.WriteLine("Interstitial already shown: it can't load again");
+                return;
+            }
             loaded = true;
             Console.WriteLine("Interstitial loaded");
             if (OnAdLoaded != null)
@@ -91,6 +97,7 @@ namespace GoogleMobileAds.Api
         public void Show()
         {
             loaded = false;
+            shown = true;
             Console.WriteLine("Interstitial shown");
             if (OnAdOpening != null)
             {
