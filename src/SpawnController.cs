@@ -56,14 +56,14 @@ public class SpawnController : MonoBehaviour {
     }
 
     /// <summary>
-    /// Enemies start after 3 s. The repeat period is read once here, so a changed Enemy1spwanchange
-    /// only applies on the next game.
+    /// Enemies start after 3 s. Each spawn schedules the next one, so a changed Enemy1spwanchange
+    /// applies from the next spawn on.
     /// </summary>
     public static void EnemyController(bool Aktiv) {
 
 
         if (Aktiv == true) {
-            instance.InvokeRepeating("SpwanEnemy", 3, Enemy1spwanchange);
+            instance.Invoke("SpwanEnemy", 3);
         } else if (Aktiv == false) {
             instance.CancelInvoke("SpwanEnemy");
         } else return;
@@ -139,6 +139,7 @@ public class SpawnController : MonoBehaviour {
             Instantiate(enemy2, pos, Quaternion.identity);
 
         }
+        Invoke("SpwanEnemy", Enemy1spwanchange);
 
     }
 

@@ -88,6 +88,16 @@ public class RoundTests : GameTest
     }
 
     [Fact]
+    public void AShorterSpawnTimeTakesEffectInTheSameRound()
+    {
+        StartRound();
+        Do("wait 43.1");
+        Assert.Equal(21, All<Enemy1>().Length);
+        Do("wait 1.85");
+        Assert.Equal(22, All<Enemy1>().Length);
+    }
+
+    [Fact]
     public void Enemy2WalksItsSineTableAndWrapsToTheFirstEntry()
     {
         float[] sinY = { 0f, 0.38f, 0.71f, 0.92f, 1f, 0.92f, 0.71f, 0.38f, 0f, -0.38f, -0.71f, -0.92f, -1f, -0.92f, -0.71f, -0.38f };
