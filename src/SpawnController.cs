@@ -105,17 +105,17 @@ public class SpawnController : MonoBehaviour {
          
 
         randYEnemy1 = Random.Range(-1.43f, 3.25f);
-        oldYEnemy1 = randYEnemy1;
 
         
-        // The first comparison is always true, so this reduces to the second condition.
-        if (randYEnemy1 >= randYEnemy1 - 1f && oldYEnemy1 <= randYEnemy1 + 1f) {
+        // A height within 1 of the previous enemy's is drawn again, up to twice.
+        if (oldYEnemy1 >= randYEnemy1 - 1f && oldYEnemy1 <= randYEnemy1 + 1f) {
             randYEnemy1 = Random.Range(-1.43f, 3.25f);
-            if (randYEnemy1 >= randYEnemy1 - 1f && oldYEnemy1 <= randYEnemy1 + 1f) {
+            if (oldYEnemy1 >= randYEnemy1 - 1f && oldYEnemy1 <= randYEnemy1 + 1f) {
                 randYEnemy1 = Random.Range(-1.43f, 3.25f);
             }
 
         }
+        oldYEnemy1 = randYEnemy1;
         pos = new Vector2(transform.position.x, randYEnemy1);
 
         Instantiate(enemy1, pos, Quaternion.identity);
@@ -126,11 +126,11 @@ public class SpawnController : MonoBehaviour {
             sinVar = Random.Range(0.2f, 1f); // change y scale ++
             // The range is shrunk by the amplitude so the wave peaks stay within -1.43 to 3.25.
             randYEnemy2 = Random.Range(-1.43f + sinVar, 3.25f - sinVar);
-            oldYEnemy2 = randYEnemy2;
 
-            if (randYEnemy2 >= randYEnemy2 - 1f && oldYEnemy2 <= randYEnemy2 + 1f) {
+            if (oldYEnemy2 >= randYEnemy2 - 1f && oldYEnemy2 <= randYEnemy2 + 1f) {
                 randYEnemy2 = Random.Range(-1.43f + sinVar, 3.25f - sinVar);
             }
+            oldYEnemy2 = randYEnemy2;
             // A random x offset of up to 8 ahead of the spawner so it does not overlap the Enemy1
             // just spawned.
             pos = new Vector2(transform.position.x + Random.Range(0f, 8f), randYEnemy2);
