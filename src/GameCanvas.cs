@@ -22,7 +22,7 @@ public class GameCanvas : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        ZcreenScaler();
+        ScreenScaler();
         myRectransform = GetComponent<RectTransform>();
 
         X = Xposition * scaleX;
@@ -32,7 +32,7 @@ public class GameCanvas : MonoBehaviour {
 
     }
 
-    void ZcreenScaler() {
+    void ScreenScaler() {
         screen.x = 1024;
         screen.y = 768;
         // For example, a 2048-wide screen gives scaleX 2, so Xposition 100 becomes 200.

@@ -23,13 +23,13 @@ public class ObjectPosition : MonoBehaviour
 	void Start ()
 	{
 
-	    ZcreenScaler();
+	    ScreenScaler();
 
 			myRectransform = GetComponent<RectTransform>();
 
 
 
-		// Must follow ZcreenScaler, which sets scaleX and scaleY. On a 1920x1200 screen both are
+		// Must follow ScreenScaler, which sets scaleX and scaleY. On a 1920x1200 screen both are
 		// 1.5, so Xposition 100 gives X 150.
 		X =  Xposition * scaleX;
 		Y =  Yposition * scaleY;
@@ -41,7 +41,7 @@ public class ObjectPosition : MonoBehaviour
 	}
 
 
-    void ZcreenScaler()
+    void ScreenScaler()
 	{
         screen.x = 1280;
         screen.y = 800;
