@@ -43,7 +43,7 @@ public class BonbonSpwan : MonoBehaviour {
     /// Starts or stops the repeating spawn. Called by GameMaster on game start and game over, and
     /// relies on Start having set instance first.
     /// </summary>
-    public static void BobonController(bool Aktiv) {
+    public static void BonbonController(bool Aktiv) {
 
 
         if (Aktiv == true) {

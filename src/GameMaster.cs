@@ -195,7 +195,7 @@ public GameObject startscreen; //aktivate in Editor
         CounterText.text = mainScore.ToString();
 
         //Druck erzeugen aktivieren als unkkerbare Methoden
-        BonbonSpwan.BobonController(true);
+        BonbonSpwan.BonbonController(true);
         // Enemies begin 3 s after this call, matching GameTime below, while candies start at once.
         SpawnController.EnemyController(true);
         
@@ -229,7 +229,7 @@ public GameObject startscreen; //aktivate in Editor
         GameOver = true;
         flasher.SetBool("ResetGame", false);
         flasher.SetBool("hit", true);
-        BonbonSpwan.BobonController(false);
+        BonbonSpwan.BonbonController(false);
         SpawnController.EnemyController(false);
         CounterText.text = "Your score is " + mainScore;
         instance.Invoke("RestartFunc", 3);
